@@ -1,0 +1,51 @@
+using UnityEngine;
+
+public class numbutton0_Script : MonoBehaviour {
+
+	public UILabel numlabel0;
+	public UILabel numlabel1;
+	public UILabel numlabel2;
+	public UILabel numlabel3;
+	
+
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	public void clickzeroBtn() {
+		
+		if(GameManager_Script.clickfirst == false)
+		{
+			GameManager_Script.passwordnum[0] = 0;
+			numlabel0.text = GameManager_Script.passwordnum[0].ToString();
+			GameManager_Script.clickfirst = true;
+		}
+
+		else if(GameManager_Script.clicksecond == false)
+		{
+			GameManager_Script.passwordnum[1] = 0;
+			numlabel1.text = GameManager_Script.passwordnum[1].ToString();
+			GameManager_Script.clicksecond = true;
+		}
+
+		else if(GameManager_Script.clickthird == false)
+		{
+			GameManager_Script.passwordnum[2] = 0;
+			numlabel2.text = GameManager_Script.passwordnum[2].ToString();
+			GameManager_Script.clickthird = true;
+		}
+
+		else if(GameManager_Script.clickfourth == false)
+		{
+			GameManager_Script.passwordnum[3] = 0;
+			numlabel3.text = GameManager_Script.passwordnum[3].ToString();
+			GameManager_Script.clickfourth = true;
+		}
+
+	}
+}
