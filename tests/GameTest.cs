@@ -1,0 +1,18 @@
+// The host's part shared by the tests: a fresh scene for each test, and objects as a scene holds
+// them.
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class GameTest {
+	protected GameTest() {
+		Host.Reset();
+		PlayerPrefs.DeleteAll();
+	}
+
+	// An object holding one component, named after it unless a name is given.
+	protected static T Make<T>(string name = null) where T : Component {
+		return new GameObject(name ?? typeof(T).Name).AddComponent<T>();
+	}
+}
