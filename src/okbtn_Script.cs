@@ -50,9 +50,9 @@ public class okbtn_Script : MonoBehaviour {
 		{
 			
 			yield return 1;
-			
-			removetext();
 		}
+		
+		removetext();
 		
 		Time.timeScale = 0.0F;
 	}
