@@ -15,4 +15,11 @@ public abstract class GameTest {
 	protected static T Make<T>(string name = null) where T : Component {
 		return new GameObject(name ?? typeof(T).Name).AddComponent<T>();
 	}
+
+	// The player's collider, as triggers and collisions report it.
+	protected static Collider Player() {
+		Collider player = Make<CapsuleCollider>("ControllerPlayer");
+		player.gameObject.tag = "Player";
+		return player;
+	}
 }

@@ -16,8 +16,7 @@ public class KeypadTests : GameTest {
 	void Stage(int stage) {
 		Make<GameManager_Script>();
 		new GameObject("stage").AddComponent(System.Type.GetType("stageNum_" + stage + ", Game"));
-		player = Make<CapsuleCollider>("ControllerPlayer");
-		player.gameObject.tag = "Player";
+		player = Player();
 		panel = new GameObject("passwordpanel");
 		panel.SetActive(false);
 		BatterySwitch_Script boxScript = Make<BatterySwitch_Script>("passwordbox");
