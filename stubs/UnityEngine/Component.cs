@@ -61,7 +61,6 @@ namespace UnityEngine {
 
 		public Vector3 localEulerAngles {
 			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
 		}
 
 		public Vector3 forward {
