@@ -1,5 +1,6 @@
 // The host's part shared by the tests: a fresh scene for each test, and objects as a scene holds
 // them.
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -21,5 +22,10 @@ public abstract class GameTest {
 		Collider player = Make<CapsuleCollider>("ControllerPlayer");
 		player.gameObject.tag = "Player";
 		return player;
+	}
+
+	// A script's own public fields, the ones its scene or prefab sets.
+	protected static FieldInfo[] Fields(Component script) {
+		return script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
 	}
 }

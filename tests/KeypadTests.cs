@@ -41,7 +41,7 @@ public class KeypadTests : GameTest {
 		for (int d = 0; d < 10; d++) {
 			keys[d] = new GameObject("numbutton" + d);
 			Component b = keys[d].AddComponent(System.Type.GetType("numbutton" + d + "_Script, Game"));
-			foreach (FieldInfo f in b.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+			foreach (FieldInfo f in Fields(b))
 				f.SetValue(b, digits[f.Name[8] - '0']);
 		}
 		Host.Frame(0.1f);

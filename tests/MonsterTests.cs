@@ -33,10 +33,6 @@ public class MonsterTests : GameTest {
 		return script;
 	}
 
-	static FieldInfo[] Fields(Component script) {
-		return script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-	}
-
 	// A spawner at (0, 0, 5) facing the player, the camera turned by the yaw.
 	GameObject Spawner(string type, float yaw) {
 		GameObject spawner = new GameObject(type);
