@@ -18,8 +18,12 @@ public class Bullet : MonoBehaviour {
 
 	void DestroySelf(){
 		Destroy (gameObject);
-		attackbtn.isEnabled = true;
 		Debug.Log ("destroy bullet");
+	}
+
+	// the button comes back however the bullet goes
+	void OnDestroy(){
+		attackbtn.isEnabled = true;
 	}
 
 

@@ -259,19 +259,27 @@ public class MonsterTests : GameTest {
 
 	[Fact]
 	public void NormalMonsterChasesDiesFromABulletAndCatchesThePlayer() {
+		Gun(1f);
 		GameObject normal = Monster<NormalMonster_Script>("Normalmop", typeof(Animator));
-		Host.Run(1f, 0.1f);
+		Host.Run(0.9f, 0.1f);
+		Shoot();
+		Host.Frame(0.1f);
 		Assert.InRange(normal.transform.position.x, 3f, 4f);
 		BigMonsterSpawner_Script.makeMon = true;
-		Shot(normal);
+		// the hero's bullet hits it
+		GameObject bullet = GameObject.Find("bullet(Clone)");
+		bullet.tag = "bullet";
+		normal.SendMessage("OnCollisionEnter", new Collision(bullet));
 		Assert.NotNull(GameObject.Find("bloodEffect(Clone)"));
 		Assert.NotNull(GameObject.Find("dieBoomEffect(Clone)"));
 		Assert.NotNull(GameObject.Find("bloodDecal(Clone)"));
 		Assert.True(normal.GetComponent<AudioSource>().isPlaying);
 		Assert.False(normal.GetComponent<CapsuleCollider>().enabled);
 		Vector3 hit = normal.transform.position;
-		Host.Run(2.3f, 0.1f);
-		Assert.Null(GameObject.Find("bullet"));
+		Host.Frame(0.1f);
+		Assert.True(bullet == null);
+		Assert.True(attackButton.GetComponent<UIButton>().isEnabled);
+		Host.Run(2.2f, 0.1f);
 		Assert.Equal(hit.x, normal.transform.position.x);
 		Assert.True(normal.transform.position.y < hit.y);
 		Host.Run(0.4f, 0.1f);
