@@ -17,9 +17,9 @@ public class WarningControl_Script : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		// Spawners raise this static flag. While it stays set, each frame queues a ResetWarning 2
-		// seconds out, which clears the flag and hides the sprite.
-		if(makeWarning){
+		// Spawners raise this static flag. Each warning shows the sprite and queues one ResetWarning
+		// 2 seconds out, which clears the flag and hides the sprite.
+		if(makeWarning && !warningSp.activeSelf){
 			//make warning Sprite
 			warningSp.SetActive(true);
 			//SpOff

@@ -135,6 +135,13 @@ public class MonsterTests : GameTest {
 		Host.Run(0.4f, 0.1f);
 		Assert.False(warning.warningSp.activeSelf);
 		Assert.False(WarningControl_Script.makeWarning);
+		// a second warning a second later shows its own two seconds
+		Host.Run(1f, 0.1f);
+		WarningControl_Script.makeWarning = true;
+		Host.Run(1.8f, 0.1f);
+		Assert.True(warning.warningSp.activeSelf);
+		Host.Run(0.4f, 0.1f);
+		Assert.False(warning.warningSp.activeSelf);
 	}
 
 	[Fact]
