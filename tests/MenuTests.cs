@@ -80,7 +80,7 @@ public class MenuTests : GameTest {
 		Host.Frame(0.1f);
 		Assert.True(help.activeSelf);
 		Assert.False(menu.activeSelf);
-		Host.SetMouseButton(0, true);
+		Host.SetTouches(new Touch { phase = TouchPhase.Stationary });
 		Host.Frame(0.1f);
 		Assert.False(help.activeSelf);
 		Assert.True(menu.activeSelf);

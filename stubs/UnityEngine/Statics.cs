@@ -62,8 +62,9 @@ namespace UnityEngine {
 		internal static readonly HashSet<int> mouse = new HashSet<int>();
 		internal static readonly List<Touch> touches = new List<Touch>();
 
+		// As on a phone, a held touch (not Ended or Canceled) is also mouse button 0.
 		public static bool GetMouseButton(int button) {
-			return mouse.Contains(button);
+			return mouse.Contains(button) || button == 0 && touches.Exists(t => t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled);
 		}
 
 		public static int touchCount {
