@@ -1,6 +1,7 @@
 // Plays the engine's part for day 1 as a player meets the keypad: builds the objects the stage
 // scene holds, runs frames, walks the player into the password box, presses the touch button, types
-// the code given as the one argument and OK, and on "GOOD" walks the player into the exit.
+// the code given as the one argument and OK, closes the keypad, and on "GOOD" walks the player into
+// the exit.
 using System;
 using UnityEngine;
 
@@ -49,6 +50,13 @@ public static class Program {
 		ok.ExitObj = exit;
 		ok.exitAlarm = new GameObject("ExitAlarm");
 		ok.exitAlarm.AddComponent<ExitAlarmScript>();
+		// the keypad's close button carries the pause menu's script
+		OptionCloseBtn_Script close = new GameObject("PasswordCloseBtn").AddComponent<OptionCloseBtn_Script>();
+		close.optionObj = panel;
+		close.controllobj = new GameObject("Joystick").AddComponent<CNJoystick>();
+		close.pauseBtn = new GameObject("PauseBtn").AddComponent<UIButton>();
+		close.touchBtn = touchBtn.gameObject.AddComponent<UIButton>();
+		close.adBtn = new GameObject("AdBtn").AddComponent<UIButton>();
 
 		Host.Run(1f, 0.02f);
 		box.SendMessage("OnTriggerEnter", playerCollider);
@@ -60,8 +68,10 @@ public static class Program {
 				keys[c - '0'].SendMessage(c == '0' ? "clickzeroBtn" : "Click" + c + "Btn");
 		ok.clickOKbtn();
 		string shown = ok.resultLabel.text;
-		Host.Run(0.5f, 0.02f);
+		Host.Run(0.6f, 0.02f);
 		Console.WriteLine("Result: " + shown);
+		close.ClickCloseBtn();
+		Console.WriteLine("Keypad closed, time runs: " + (!panel.activeSelf && Time.timeScale == 1f));
 
 		if (shown == "GOOD") {
 			exit.SendMessage("OnTriggerEnter", playerCollider);

@@ -59,6 +59,13 @@ public class KeypadTests : GameTest {
 	[Fact]
 	public void BoxOpensTheKeypadAndTheRightCodeOpensTheExit() {
 		Stage(1);
+		// the keypad's close button carries the pause menu's script
+		OptionCloseBtn_Script close = Make<OptionCloseBtn_Script>();
+		close.optionObj = panel;
+		close.controllobj = Make<CNJoystick>();
+		close.pauseBtn = Make<UIButton>("pause");
+		close.touchBtn = touch.gameObject.AddComponent<UIButton>();
+		close.adBtn = Make<UIButton>("ad");
 		box.SendMessage("OnTriggerEnter", player);
 		touch.ClickTouchBtn();
 		Host.Frame(0.1f);
@@ -82,9 +89,10 @@ public class KeypadTests : GameTest {
 		Assert.Equal("", ok.resultLabel.text);
 		Assert.Equal("", Typed());
 
-		// the alarm goes 4.55 s of game time after the code, once time runs again
+		// the alarm goes 4.55 s of game time after the code, once the keypad is closed
 		Host.Run(1f, 0.1f);
-		Time.timeScale = 1f;
+		close.ClickCloseBtn();
+		Assert.False(panel.activeSelf);
 		Host.Run(4.5f, 0.1f);
 		Assert.True(ok.exitAlarm.activeSelf);
 		Host.Run(0.1f, 0.1f);
