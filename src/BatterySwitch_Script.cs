@@ -36,14 +36,7 @@ public class BatterySwitch_Script : MonoBehaviour {
 
 	void OnTriggerStay(Collider col)
 	{
-		if(col.gameObject.name == "ControllerPlayer")
-		{
-			GameManager_Script.collbattery = true;
-
-			GameManager_Script.collswitch = false;
-
-			GameManager_Script.collwater = false;
-		}
+		OnTriggerEnter(col);
 	}
 
 	void OnTriggerExit(Collider col)

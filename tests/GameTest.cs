@@ -24,6 +24,15 @@ public abstract class GameTest {
 		return player;
 	}
 
+	// Level `from` is still loaded after the wait, in frames of 0.1 s, and `to` is loaded within the
+	// seconds after it.
+	protected static void LevelLoads(int from, float wait, int to, float within) {
+		Host.Run(wait, 0.1f);
+		Assert.Equal(from, Application.loadedLevel);
+		Host.Run(within, 0.1f);
+		Assert.Equal(to, Application.loadedLevel);
+	}
+
 	// A script's own public fields, the ones its scene or prefab sets.
 	protected static FieldInfo[] Fields(Component script) {
 		return script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);

@@ -34,10 +34,7 @@ public class MenuTests : GameTest {
 		Host.Run(12f, 0.1f);
 		Assert.False(pictures.introObj[3].activeSelf);
 		// the menu comes 6 s after the last picture, not before
-		Host.Run(5.4f, 0.1f);
-		Assert.Equal(0, Application.loadedLevel);
-		Host.Run(0.7f, 0.1f);
-		Assert.Equal(1, Application.loadedLevel);
+		LevelLoads(0, 5.4f, 1, 0.7f);
 	}
 
 	[Fact]
@@ -182,10 +179,7 @@ public class MenuTests : GameTest {
 		Assert.Matches("^ending_[1-7]$", sprite.spriteName);
 		Assert.Equal(300, sprite.width);
 		Assert.Equal("ending_4 ending_5 ending_7".Contains(sprite.spriteName) ? 80 : 40, sprite.height);
-		Host.Run(2f, 0.1f);
-		Assert.Equal(5, Application.loadedLevel);
-		Host.Run(0.4f, 0.1f);
-		Assert.Equal(6, Application.loadedLevel);
+		LevelLoads(5, 2f, 6, 0.4f);
 	}
 
 	[Fact]
@@ -208,10 +202,7 @@ public class MenuTests : GameTest {
 		Assert.True(ending.EndingObj[1].activeSelf);
 		Host.Run(4f, 0.1f);
 		Assert.False(ending.EndingObj[1].activeSelf);
-		Host.Run(7.6f, 0.1f);
-		Assert.Equal(25, Application.loadedLevel);
-		Host.Run(0.4f, 0.1f);
-		Assert.Equal(1, Application.loadedLevel);
+		LevelLoads(25, 7.6f, 1, 0.4f);
 
 		Application.LoadLevel(27);
 		SpriteController_Script gameOver = Make<SpriteController_Script>();
@@ -223,10 +214,7 @@ public class MenuTests : GameTest {
 		Assert.Equal(1, Application.loadedLevel);
 
 		Make<GameOverScene_Script>();
-		Host.Run(2.7f, 0.1f);
-		Assert.Equal(1, Application.loadedLevel);
-		Host.Run(0.4f, 0.1f);
-		Assert.Equal(0, Application.loadedLevel);
+		LevelLoads(1, 2.7f, 0, 0.4f);
 
 		Application.LoadLevel(26);
 		Make<ResetScene>().gameObject.SendMessage("BackScene");

@@ -129,19 +129,16 @@ public class MonsterTests : GameTest {
 		warning.warningSp = new GameObject("warning");
 		Host.Frame(0.1f);
 		Assert.False(warning.warningSp.activeSelf);
-		WarningControl_Script.makeWarning = true;
-		Host.Run(1.8f, 0.1f);
-		Assert.True(warning.warningSp.activeSelf);
-		Host.Run(0.4f, 0.1f);
-		Assert.False(warning.warningSp.activeSelf);
-		Assert.False(WarningControl_Script.makeWarning);
-		// a second warning a second later shows its own two seconds
-		Host.Run(1f, 0.1f);
-		WarningControl_Script.makeWarning = true;
-		Host.Run(1.8f, 0.1f);
-		Assert.True(warning.warningSp.activeSelf);
-		Host.Run(0.4f, 0.1f);
-		Assert.False(warning.warningSp.activeSelf);
+		// a second warning, a second after the first hides, shows its own two seconds
+		for (int i = 0; i < 2; i++) {
+			WarningControl_Script.makeWarning = true;
+			Host.Run(1.8f, 0.1f);
+			Assert.True(warning.warningSp.activeSelf);
+			Host.Run(0.4f, 0.1f);
+			Assert.False(warning.warningSp.activeSelf);
+			Assert.False(WarningControl_Script.makeWarning);
+			Host.Run(1f, 0.1f);
+		}
 	}
 
 	[Fact]
@@ -294,10 +291,7 @@ public class MonsterTests : GameTest {
 		Assert.False(BigMonsterSpawner_Script.makeMon);
 
 		Monster<NormalMonster_Script>("Normalmop", typeof(Animator));
-		Host.Run(2.5f, 0.1f);
-		Assert.Equal(0, Application.loadedLevel);
-		Host.Run(1f, 0.1f);
-		Assert.Equal(25, Application.loadedLevel);
+		LevelLoads(0, 2.5f, 25, 1f);
 	}
 
 	[Fact]
@@ -323,10 +317,7 @@ public class MonsterTests : GameTest {
 		Assert.False(BigMonsterSpawner_Script.makeMon);
 
 		Monster<NormalUpMonster_Script>("NormalUP", typeof(TweenPosition));
-		Host.Run(3.6f, 0.1f);
-		Assert.Equal(0, Application.loadedLevel);
-		Host.Run(0.8f, 0.1f);
-		Assert.Equal(26, Application.loadedLevel);
+		LevelLoads(0, 3.6f, 26, 0.8f);
 	}
 
 	[Fact]
