@@ -24,7 +24,8 @@ public class Hero : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		if(batteryus.value>0 && Fire.ClickAttackBtn)
+		// Shoots only for a shot that Fire started and paid for.
+		if(batteryus.value>0 && Fire.ClickAttackBtn && Fire.isFire)
 		{
 			// Limits shots to one per shootRate (1.5 s).
 			if (Time.time > nextTime)

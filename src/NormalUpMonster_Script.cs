@@ -102,7 +102,7 @@ public class NormalUpMonster_Script : MonoBehaviour {
 			int _damage = 1;
 			hp -= _damage;
 			
-			if(hp <= 0){
+			if(hp <= 0 && !isDie){
 				// is Die ?
 				audio.Stop();
 				audio.PlayOneShot(dieaudio);

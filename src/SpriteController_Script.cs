@@ -22,6 +22,8 @@ public class SpriteController_Script : MonoBehaviour
 
 	void showgameover()
 	{
+		gameoverSprite.alpha = 1f;
+
 		Invoke ("ReturnMainMenu", 3.5f);
 	}
 

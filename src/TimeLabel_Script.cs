@@ -30,6 +30,8 @@ public class TimeLabel_Script : MonoBehaviour {
 		minutes = 4;
 		seconds = 59;
 		timelabel.text = minutes.ToString("00") + ":" + seconds.ToString("00");
+		currentminutes = minutes;
+		currentseconds = seconds;
 	}
 	
 	// Update is called once per frame

@@ -207,8 +207,11 @@ public class MenuTests : GameTest {
 		Application.LoadLevel(27);
 		SpriteController_Script gameOver = Make<SpriteController_Script>();
 		gameOver.gameoverSprite = Make<UISprite>();
-		Host.Run(7.4f, 0.1f);
+		Host.Run(3.9f, 0.1f);
 		Assert.Equal(0f, gameOver.gameoverSprite.alpha);
+		Host.Run(0.2f, 0.1f);
+		Assert.Equal(1f, gameOver.gameoverSprite.alpha);
+		Host.Run(3.3f, 0.1f);
 		Assert.Equal(27, Application.loadedLevel);
 		Host.Run(0.4f, 0.1f);
 		Assert.Equal(1, Application.loadedLevel);

@@ -239,6 +239,13 @@ public class MonsterTests : GameTest {
 		Assert.False(gun.activeSelf);
 		Assert.Null(GameObject.Find("bullet(Clone)"));
 		Assert.Equal(0.09f, battery.value);
+
+		// pressed at a tenth, then drained below it before the gun's frame: no unpaid shot
+		battery.value = 0.1f;
+		Shoot();
+		battery.value = 0.0999f;
+		Host.Frame(0.1f);
+		Assert.Null(GameObject.Find("bullet(Clone)"));
 	}
 
 	// A monster prefab with its parts, copied into the scene at the origin as a spawner would.
