@@ -211,10 +211,7 @@ public class MenuTests : GameTest {
 		Assert.Equal(0f, gameOver.gameoverSprite.alpha);
 		Host.Run(0.2f, 0.1f);
 		Assert.Equal(1f, gameOver.gameoverSprite.alpha);
-		Host.Run(3.3f, 0.1f);
-		Assert.Equal(27, Application.loadedLevel);
-		Host.Run(0.4f, 0.1f);
-		Assert.Equal(1, Application.loadedLevel);
+		LevelLoads(27, 3.3f, 1, 0.4f);
 
 		Make<GameOverScene_Script>();
 		LevelLoads(1, 2.7f, 0, 0.4f);
