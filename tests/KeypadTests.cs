@@ -2,7 +2,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// J29: the password box, the touch button and the keypad of a stage scene.
+// The password box, the touch button and the keypad of a stage scene.
 public class KeypadTests : GameTest {
 	okbtn_Script ok;
 	GameObject box;

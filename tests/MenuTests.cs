@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J1-J8, J31-J33: title, menus, stage select, loading, after a stage, effects.
+// Title, menus, stage select, loading, after a stage, effects.
 public class MenuTests : GameTest {
 	static GameObject[] Objects(int count) {
 		GameObject[] objects = new GameObject[count];

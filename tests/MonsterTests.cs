@@ -5,7 +5,7 @@ using Xunit;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
 
-// J19-J28: attack, monsters, spawners, the ghost wall, hints.
+// Attack, monsters, spawners, the ghost wall, hints.
 public class MonsterTests : GameTest {
 	Collider player;
 	string monster;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J9-J18, J30: playing a stage.
+// Playing a stage.
 public class PlayTests : GameTest {
 	CNJoystick joystick;
 	UIButton pauseButton, touchButton, adButton;
